@@ -1,0 +1,5 @@
+namespace SoundSwitch.IPC.Pipe.Messages.GetActiveDevices;
+
+public class GetActiveDevicesRequest : IPipeMessage
+{
+}

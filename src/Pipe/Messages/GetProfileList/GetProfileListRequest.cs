@@ -1,0 +1,5 @@
+namespace SoundSwitch.IPC.Pipe.Messages.GetProfileList;
+
+public class GetProfileListRequest : IPipeMessage
+{
+}

@@ -1,0 +1,5 @@
+namespace SoundSwitch.IPC.Pipe.Messages.GetSwitchableDevices;
+
+public class GetSwitchableDevicesRequest : IPipeMessage
+{
+}

@@ -1,0 +1,5 @@
+namespace SoundSwitch.IPC.Pipe.Messages.Microphone;
+
+public class MicrophoneStateRequest : IPipeMessage
+{
+}

@@ -1,0 +1,5 @@
+namespace SoundSwitch.IPC.Pipe.Messages.OpenSettings;
+
+public class OpenSettingsRequest : IPipeMessage
+{
+}

@@ -1,0 +1,8 @@
+namespace SoundSwitch.IPC.Pipe.Messages.TriggerProfile;
+
+public class TriggerProfileResponse : IPipeMessage
+{
+    public bool Success { get; set; }
+
+    public string? Error { get; set; }
+}
